@@ -1,0 +1,119 @@
+using System;
+using System.Text;
+using System.IO.Ports;
+using System.Windows.Forms;
+using System.Threading;
+
+namespace MBUS_Param.Logik
+{
+    class MBusCom
+    {
+        private SerialPort port;
+        private Telegram telegram;
+        private SerialDataReceivedEventHandler eventHandler;
+
+        public void openCom(string sComPort, int iBaudrate)
+        {
+            if (port == null)
+            {
+                // Meter-bus framing here is 8 data bits, even parity and one stop bit. The receive
+                // handler is attached only when the port object is first created.
+                port = new SerialPort(sComPort, iBaudrate, Parity.Even, 8, StopBits.One);
+                port.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(port_DataReceived);
+            }
+            if (!port.IsOpen)
+            {
+                // Code page 28591 maps chars 0 to 255 to single bytes, so each telegram char
+                // written by sendData goes out as exactly one byte.
+                port.Encoding = Encoding.GetEncoding(28591);
+                port.Open();
+                port.DtrEnable = true;
+                port.RtsEnable = true;
+
+                // The port is closed and reopened after DTR and RTS are raised, then given 50 ms
+                // before openCom returns.
+                port.Close();
+                port.Open();
+
+                Thread.Sleep(50);
+            }
+        }
+
+        public void setTelegram(Telegram telegram)
+        {
+            this.telegram = telegram;
+        }
+
+        public void closeCom()
+        {
+            // close runs on its own thread, so closeCom returns before the port is actually
+            // closed.
+            Thread closeThread = new Thread(new ThreadStart(close));
+            closeThread.Start();
+        }
+
+        public void close()
+        {
+            try
+            {
+                if (port != null)
+                {
+                    port.Close();
+                    // Clearing the field makes the next openCom build a fresh port and attach the
+                    // receive handler again.
+                    port = null;
+                }
+            }
+            catch (Exception) { }
+        }
+
+        public void addEventHandler()
+        {
+            eventHandler = new SerialDataReceivedEventHandler(port_DataReceived);
+            port.DataReceived += eventHandler;
+        }
+
+        public void removeEventHandler()
+        {
+            port.DataReceived -= eventHandler;
+        }
+
+        public void sendData(string sData)
+        {
+            port.Write(sData);
+        }
+
+        public void clearCom()
+        {
+            Console.Out.Write(port.ReadExisting());
+        }
+
+        private void port_DataReceived(object sender, SerialDataReceivedEventArgs e)
+        {
+            try
+            {
+                String dayta = "";
+                int c = 0;
+                // At least one byte is read, then reading goes on until the buffer is empty. Each
+                // byte becomes one char from 0 to 255, so the string holds raw bytes.
+                do
+                {
+                    dayta += (char)port.ReadByte();
+                    c++;
+                } while (port.BytesToRead != 0);
+                Thread.Sleep(10);
+                // setTelegram must have been called before data arrives.
+                telegram.setReceivedData(dayta);
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        public static String[] getSerialPorts()
+        {
+            return SerialPort.GetPortNames();
+        }
+    }
+}
