@@ -690,6 +690,13 @@ namespace MBUS_Param.GUI
                     case (int)XMenuIndex.RESETHITCOUNT: iTelegram = new ResetHitCounter(); telegramm.register(iTelegram); break;
                     case (int)XMenuIndex.SETDEFAULTREAD: iTelegram = new SetDefaultReadOut(); telegramm.register(iTelegram); break;
                     case (int)XMenuIndex.SETSPECIFICREAD: xview = new XSetSpecificReadOut(); break;
+                    case (int)XMenuIndex.WRITEDATETIME: xview = new XWriteDateTime(); break;
+                    case (int)XMenuIndex.WRITETIMEOUTS: xview = new XWriteTimeouts(); break;
+                    case (int)XMenuIndex.SETSADDRHKENNUNG: xview = new XSetSAddr_HKennung(); break;
+                    case (int)XMenuIndex.READDATETIME: iTelegram = new ReadDateTime(); telegramm.register(iTelegram); break;
+                    case (int)XMenuIndex.READALLSETPRIM: iTelegram = new ReadAllSetPrim(); telegramm.register(iTelegram); break;
+                    case (int)XMenuIndex.DELPRIM: iTelegram = new DelPrimCom(); telegramm.register(iTelegram); break;
+                    case (int)XMenuIndex.DELALLPRIM: iTelegram = new DelAllPrimCom(); telegramm.register(iTelegram); break;
                     case (int)XMenuIndex.AUTOMATIC: break;
                 }
             }
@@ -876,8 +883,8 @@ namespace MBUS_Param.GUI
                 cbSekAddr.Items.Insert(i, sSekAddr);
             }
             ArrayList vec = new ArrayList();
-            // Every item except the last is persisted.
-            for (int i = 0; i < cbSekAddr.Items.Count - 1; i++)
+            // Every item is persisted; unlike the primary list there are no fixed items.
+            for (int i = 0; i < cbSekAddr.Items.Count; i++)
             {
                 vec.Add(cbSekAddr.Items[i]);
             }

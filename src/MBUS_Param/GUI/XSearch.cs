@@ -98,6 +98,7 @@ namespace MBUS_Param.GUI
             // does not keep writing into the switched view.
             telegram.close();
 
+            this.bAddrType = bAddrType;
             if (bAddrType)
             {
                 Text = Language.getText(60);

@@ -35,6 +35,20 @@ namespace MBUS_Param.Logik
                 port.Close();
                 port.Open();
 
+                // Mono's SerialPort never raises DataReceived, so there a thread hands the
+                // received bytes to port_DataReceived while the port is open.
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    SerialPort p = port;
+                    Thread poll = new Thread(delegate()
+                    {
+                        try { while (p.IsOpen) { if (p.BytesToRead > 0) port_DataReceived(p, null); else Thread.Sleep(5); } }
+                        catch (Exception) { }
+                    });
+                    poll.IsBackground = true;
+                    poll.Start();
+                }
+
                 Thread.Sleep(50);
             }
         }

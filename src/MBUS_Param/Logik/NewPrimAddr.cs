@@ -83,7 +83,7 @@ namespace MBUS_Param.Logik
 			// Reads go through Invoke so the main window's controls are touched on their own
 			// thread.
 			iAddrType = (AddrTypeEnum) xmain.Invoke(xmain.m_DelegateGetAddrMode);
-			if (iAddrType == AddrTypeEnum.PRIMAER) {
+			if (iAddrType == AddrTypeEnum.PRIMAR) {
 				iOldPrimAddr = int.Parse((String) xmain.Invoke(xmain.m_DelegateGetPrimAddr));
 			} else {
 				iOldSekAddr = int.Parse((String) xmain.Invoke(xmain.m_DelegateGetSekAddr));
@@ -97,7 +97,7 @@ namespace MBUS_Param.Logik
             for (int i = 0; i < mm.Count; i++)
             {
                 Module tempModule = mm[i];
-                if (iAddrType == AddrTypeEnum.PRIMAER && int.Parse(tempModule.primAddr) == iOldPrimAddr)
+                if (iAddrType == AddrTypeEnum.PRIMAR && int.Parse(tempModule.primAddr) == iOldPrimAddr)
                 {
                     tempModule.primAddr = Parse.convertToPrimString((char) this.INewPrimAddr); //Convert
                     impl.saveModules();

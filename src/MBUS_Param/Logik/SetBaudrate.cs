@@ -149,7 +149,7 @@ namespace MBUS_Param.Logik
             // The view's values are fetched through xmain.Invoke, so its controls are only touched
             // on the thread that owns them.
             type = (AddrTypeEnum)xmain.Invoke(xmain.m_DelegateGetAddrMode, null);
-            if (type == AddrTypeEnum.PRIMAER)
+            if (type == AddrTypeEnum.PRIMAR)
             {
                  // int.Parse throws on empty or non-numeric address text, and nothing here catches
                  // it.
@@ -168,7 +168,7 @@ namespace MBUS_Param.Logik
                 Module mod = modules[i];
                 // Only the first module with a matching address is updated and saved. If none
                 // matches, the module list is not saved, but the settings below still are.
-                if ((type == AddrTypeEnum.PRIMAER) && (int.Parse(mod.primAddr) == iPrimAddr))
+                if ((type == AddrTypeEnum.PRIMAR) && (int.Parse(mod.primAddr) == iPrimAddr))
                 {
                     mod.baudrate = iBaudrate.ToString();
                     xAutoReadout.saveModules();

@@ -269,11 +269,11 @@ namespace MBUS_Param.Logik
 					char a3 = (char)0x40;
 					char a5 = (char)0x16;
 					// Primary addresses 0-244 are probed with a SND_NKE short frame (C 0x40). The
-					// checksum is adr + 0x40. Any answer within iTimeoutSearch × 10 ms counts as a
-					// device.
+					// checksum is the low byte of adr + 0x40. Any answer within iTimeoutSearch × 10
+					// ms counts as a device.
 					for (char adr = (char)0; adr < 245; adr++) {
 						sDaten = "";
-						sDaten = sDaten + a1 + a3 + adr + (char)(adr + 64) + a5;
+						sDaten = sDaten + a1 + a3 + adr + (char)((adr + 64) % 256) + a5;
 						xsearch.Invoke(xsearch.m_DelegateSetReceivedData, new object[] { Language.getText(70) });
 						iReceiveCase = 1;
 						iTelegramLength = 0;
@@ -436,14 +436,14 @@ namespace MBUS_Param.Logik
 		}
 
 		/// <summary>
-		/// REQ_UD2 (C 0x7B) to a primary address, with checksum 0x7B + address. For example,
-		/// address 1 gives 0x7C.
+		/// REQ_UD2 (C 0x7B) to a primary address, with the low byte of 0x7B + address as checksum.
+		/// For example, address 1 gives 0x7C and address 200 gives 0x43.
 		/// </summary>
 		private string readOutPrimAddr(int iPrimAddr) {
 			sDaten = "" + (char)0x10;
 			sDaten = sDaten + (char)0x7b;
 			sDaten = sDaten + (char)iPrimAddr;
-			sDaten = sDaten + (char)(0x7b + iPrimAddr);
+			sDaten = sDaten + (char)((0x7b + iPrimAddr) % 256);
 			sDaten = sDaten + (char)0x16;
 			bReadOutfinish = false;
 			Thread.Sleep(50);

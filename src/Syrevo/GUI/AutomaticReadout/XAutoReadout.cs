@@ -8,7 +8,6 @@ using MBUS_Param.Logik;
 using Syrevo.Logik.AutomaticReadout;
 using Syrevo.GUI.AutomaticReadout;
 using MBUS_Param.GUI;
-using System.Reflection;
 namespace Syrevo.GUI.AutomaticReadout
 {
     public partial class XAutoReadout : UserControl

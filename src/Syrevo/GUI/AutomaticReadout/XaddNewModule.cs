@@ -38,6 +38,9 @@ namespace Syrevo.GUI.AutomaticReadout
             InitializeComponent();
             this.xreadout = xreadout;
             this.editMode = false;
+            // Added by hand, the addresses are typed in; the other constructors fill them.
+            tfPrimAddr.Enabled = true;
+            tfSekAddr.Enabled = true;
             gbAddNewModule.Text = MBUS_Param.Logik.Language.getText(232);
             this.Text = MBUS_Param.Logik.Language.getText(232);
             bGo.Text = MBUS_Param.Logik.Language.getText(237);
