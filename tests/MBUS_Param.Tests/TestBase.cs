@@ -174,4 +174,58 @@ namespace MBUS_Param.Tests
             process.WaitForExit();
         }
     }
+
+    /// <summary>
+    /// Answers the modal dialogs that open while the test waits: a file dialog gets the path and
+    /// its Save/Open button, a message box its first button (OK, Yes) and its text is kept in
+    /// Messages. It works by a
+    /// timer on the test thread, which also ticks inside the dialogs' own message loops.
+    /// </summary>
+    public sealed class Dialogs : IDisposable
+    {
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        private readonly List<string> messages = new List<string>();
+        private readonly HashSet<Form> answered = new HashSet<Form>();
+
+        public Dialogs(string path = null)
+        {
+            timer.Interval = 100;
+            timer.Tick += (s, e) => answer(path);
+            timer.Start();
+        }
+
+        public List<string> Messages
+        {
+            get { lock (messages) return messages.ToList(); }
+        }
+
+        private void answer(string path)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+            {
+                if (!answered.Add(f))
+                {
+                    continue;
+                }
+                if (f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
+                {
+                    object dialog = f.GetType().GetField("owner", Private).GetValue(f);
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text = path;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
+                }
+                else if (f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
+                {
+                    lock (messages) messages.Add((string)f.GetType().GetField("msgbox_text", Private).GetValue(f));
+                    Button first = ((Button[])f.GetType().GetField("buttons", Private).GetValue(f))[0];
+                    f.BeginInvoke(new MethodInvoker(first.PerformClick));
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
 }

@@ -99,7 +99,12 @@ namespace MBUS_Param.Logik
 
         public void clearCom()
         {
-            Console.Out.Write(port.ReadExisting());
+            // Mono's ReadExisting waits for a byte when none is there, so it only runs when bytes
+            // are waiting.
+            if (port.BytesToRead > 0)
+            {
+                Console.Out.Write(port.ReadExisting());
+            }
         }
 
         private void port_DataReceived(object sender, SerialDataReceivedEventArgs e)

@@ -74,7 +74,6 @@ namespace Syrevo.GUI.AutomaticReadout
             this.bEditModule.TabIndex = 7;
             this.bEditModule.Text = "Edit module";
             this.bEditModule.UseVisualStyleBackColor = true;
-            this.bEditModule.Visible = false;
             this.bEditModule.Click += new System.EventHandler(this.bEditModule_Click);
             // 
             // bAddModule
@@ -85,7 +84,6 @@ namespace Syrevo.GUI.AutomaticReadout
             this.bAddModule.TabIndex = 6;
             this.bAddModule.Text = "Add new module";
             this.bAddModule.UseVisualStyleBackColor = true;
-            this.bAddModule.Visible = false;
             this.bAddModule.Click += new System.EventHandler(this.bAddModule_Click);
             // 
             // gbModules
