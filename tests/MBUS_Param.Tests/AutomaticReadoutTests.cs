@@ -44,7 +44,7 @@ namespace MBUS_Param.Tests
         }
 
         [Fact]
-        public void ModuleList_AddDeleteSaveLoadExportImport()
+        public void ModuleList_AddDeleteEditSaveLoadExportImport()
         {
             open();
             addByHand("Meter A", "1", "12345678");
@@ -57,8 +57,15 @@ namespace MBUS_Param.Tests
             }
 
             Assert.Equal(new[] { "Meter B" }, Find<ListBox>(xauto, "lbModules").Items.Cast<string>());
+            Find<ListBox>(xauto, "lbModules").SelectedIndex = 0;
+            Find<Button>(xauto, "bEditModule").PerformClick();
+            XaddNewModule edit = OpenForm<XaddNewModule>();
+            Find<TextBox>(edit, "tfName").Text = "Meter C";
+            Find<Button>(edit, "bGo").PerformClick();
+
+            Assert.Equal(new[] { "Meter C" }, Find<ListBox>(xauto, "lbModules").Items.Cast<string>());
             Module saved = new AutoReadout(null).getModules().Single();
-            Assert.Equal(new[] { "Meter B", "002", "87654328" }, new[] { saved.name, saved.primAddr, saved.sekAddr });
+            Assert.Equal(new[] { "Meter C", "002", "87654328" }, new[] { saved.name, saved.primAddr, saved.sekAddr });
 
             string export = Path.Combine(dir, "export.xml");
             xauto.readout.exportXml(export);

@@ -68,7 +68,7 @@ namespace Syrevo.GUI.AutomaticReadout
             // 
             // bEditModule
             // 
-            this.bEditModule.Location = new System.Drawing.Point(196, 35);
+            this.bEditModule.Location = new System.Drawing.Point(196, 70);
             this.bEditModule.Name = "bEditModule";
             this.bEditModule.Size = new System.Drawing.Size(126, 23);
             this.bEditModule.TabIndex = 7;
