@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -87,6 +88,35 @@ namespace MBUS_Param.Tests
                     Assert.Equal(telegrams[i], Field(telegram, "actualClass").GetType());
                 }
             }
+        }
+
+        [Fact]
+        public void MenuLowerList_AfterAClickOnABlankUpperRow_OpensTheEntryClicked()
+        {
+            XMain xmain = new XMain();
+            xmain.Show();
+            Find<ListBox>(xmain, "lbMenuOben").SelectedIndex = 0;
+            Find<ListBox>(xmain, "lbMenuUnten").SelectedIndex = 2;
+
+            Assert.Equal("Set primary address", Find<Label>(xmain, "lTelegramName").Text);
+        }
+
+        [Fact]
+        public void MenuScrollBar_DownArrowWalksThroughEveryEntry()
+        {
+            XMain xmain = new XMain();
+            xmain.Show();
+            VScrollBar sbMenu = Find<VScrollBar>(xmain, "sbMenu");
+            List<string> seen = new List<string>();
+            for (int i = 0; i < 30; i++)
+            {
+                Call(sbMenu, "OnKeyDown", new KeyEventArgs(Keys.Down));
+                seen.Add(Find<Label>(xmain, "lTelegramName").Text);
+            }
+
+            string[] names = File.ReadAllLines(Path.Combine(Application.StartupPath, "Config", "menu_en.dav"), System.Text.Encoding.UTF7)
+                .Where((line, i) => i % 2 == 0).ToArray();
+            Assert.Equal(names.Skip(2), seen.Distinct());
         }
 
         [Fact]

@@ -202,6 +202,7 @@ namespace MBUS_Param.Tests
             Assert.Equal(string.Format("{0:0.000} kWh", 1012.345), value(activeEnergyL1));
             Assert.Equal(string.Format("{0:0.0} V", 230.1), value(Language.getText(176) + " L1"));
             Assert.Equal(string.Format("{0:0.0} Hz", 50.0), value(Language.getText(179)));
+            Assert.EndsWith(" kVA", value(Language.getText(175) + " " + Language.getText(214)));
         }
 
         [Fact]

@@ -514,8 +514,8 @@ namespace MBUS_Param.GUI
                 updateMenu(0);
             }
             // The range extends iAnzZeilenInLB past the last entry. Values beyond alMenu.Count-1
-            // are ignored by updateMenu.
-            sbMenu.Maximum = alMenu.Count + iAnzZeilenInLB;
+            // are ignored by updateMenu. The user reaches at most Maximum - LargeChange + 1.
+            sbMenu.Maximum = alMenu.Count + iAnzZeilenInLB + sbMenu.LargeChange - 1;
         }
 
         public String getSelectedPrimAddr()
@@ -542,12 +542,12 @@ namespace MBUS_Param.GUI
             {
                 iIndex = iIndex + iIndexOverflow;
             }
-            // iAnzZeilenOben is the last index above the middle entry, not a count.
-            // iAnzZeilenUnten is the number of entries below it.
-            iAnzZeilenOben = iIndex - 1;
-            iAnzZeilenUnten = alMenu.Count - iIndex - 1;
             if (iIndex < alMenu.Count && iIndex >= 0)
             {
+                // iAnzZeilenOben is the last index above the middle entry, not a count.
+                // iAnzZeilenUnten is the number of entries below it.
+                iAnzZeilenOben = iIndex - 1;
+                iAnzZeilenUnten = alMenu.Count - iIndex - 1;
                 lbMenuOben.Items.Clear();
                 lbMenuUnten.Items.Clear();
                 tfMenuMitte.Text = "";

@@ -1527,7 +1527,7 @@ namespace MBUS_Param.Logik
         /// <summary>
         /// Uses the same record shapes as reactive power: '+' at +3 means an 8-byte total,
         /// otherwise a 10-byte phase record. There is no delegation branch. The value is scaled by
-        /// 1/1000 and shown with the unit text "kvar".
+        /// 1/1000 and shown with the unit text "kVA".
         /// </summary>
         public string[][] AktuelleScheinLeistungPhase_L1_L2_L3_Total(string sData)
         {
@@ -1590,7 +1590,7 @@ namespace MBUS_Param.Logik
 
             sParsedData[0] = new string[2];
             sParsedData[0][0] = Language.getText(175) + " " + phaseStr;
-            sParsedData[0][1] = (string.Empty) + (string.Format("{0:0.000}", Math.Round(r,3))) + " kvar";
+            sParsedData[0][1] = (string.Empty) + (string.Format("{0:0.000}", Math.Round(r,3))) + " kVA";
             result = (string.Empty) + (string.Format("{0:0.000}", Math.Round(r,3)));
 
             switch (phase)
