@@ -15,6 +15,15 @@ namespace MBUS_Param.Tests
     /// </summary>
     public class MainWindowTests : TestBase
     {
+        /// <summary>
+        /// The entry names of the English menu file, in menu order.
+        /// </summary>
+        private static string[] menuNames()
+        {
+            return File.ReadAllLines(Path.Combine(Application.StartupPath, "Config", "menu_en.dav"), System.Text.Encoding.UTF7)
+                .Where((line, i) => i % 2 == 0).ToArray();
+        }
+
         [Fact]
         public void Start_ShowsEnglishTextsMenuAndSavedAddresses()
         {
@@ -69,8 +78,7 @@ namespace MBUS_Param.Tests
                 null, null, null, null, typeof(XnewPrimAddr), typeof(XnewSekAddr), typeof(XResetEnergy),
                 typeof(XSetBaudrate), null, null, typeof(XSetSpecificReadOut), typeof(XWriteDateTime),
                 typeof(XWriteTimeouts), typeof(XSetSAddr_HKennung), null, null, null, null };
-            string[] names = File.ReadAllLines(Path.Combine(Application.StartupPath, "Config", "menu_en.dav"), System.Text.Encoding.UTF7)
-                .Where((line, i) => i % 2 == 0).ToArray();
+            string[] names = menuNames();
             Assert.Equal(Enum.GetValues(typeof(XMenuIndex)).Length - 1, names.Length);
 
             for (int i = 0; i < names.Length; i++)
@@ -114,8 +122,7 @@ namespace MBUS_Param.Tests
                 seen.Add(Find<Label>(xmain, "lTelegramName").Text);
             }
 
-            string[] names = File.ReadAllLines(Path.Combine(Application.StartupPath, "Config", "menu_en.dav"), System.Text.Encoding.UTF7)
-                .Where((line, i) => i % 2 == 0).ToArray();
+            string[] names = menuNames();
             Assert.Equal(names.Skip(2), seen.Distinct());
         }
 
