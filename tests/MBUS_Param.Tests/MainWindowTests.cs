@@ -127,6 +127,58 @@ namespace MBUS_Param.Tests
         }
 
         [Fact]
+        public void MenuScrollBar_ThumbDraggedBackToTheTop_ShowsTheEntryChosen()
+        {
+            XMain xmain = new XMain();
+            xmain.Show();
+            VScrollBar sbMenu = Find<VScrollBar>(xmain, "sbMenu");
+            Call(sbMenu, "OnScroll", new ScrollEventArgs(ScrollEventType.ThumbTrack, 13));
+            Call(sbMenu, "OnScroll", new ScrollEventArgs(ScrollEventType.ThumbTrack, 2));
+
+            Assert.Equal(menuNames()[2], Find<Label>(xmain, "lTelegramName").Text);
+        }
+
+        [Fact]
+        public void AddressViews_RejectTextThatIsNoAddress()
+        {
+            XMain xmain = new XMain();
+            xmain.Show();
+            using (Dialogs dialogs = new Dialogs())
+            {
+                Call(xmain, "updateMenu", (int)XMenuIndex.SETPRIMADDR);
+                Find<ComboBox>(OpenForm<XnewPrimAddr>(), "cbNewPrimAddr").Text = "252";
+                Find<Button>(xmain, "bSenden").PerformClick();
+                Assert.NotEmpty(dialogs.Messages);
+                Assert.All(dialogs.Messages, m => Assert.Equal(Language.getText(28), m));
+
+                // Plus and minus on an empty secondary address leave it as it is.
+                foreach (XMenuIndex entry in new[] { XMenuIndex.SETSEKADDR, XMenuIndex.SETSADDRHKENNUNG })
+                {
+                    Call(xmain, "updateMenu", (int)entry);
+                    Form view = (Form)Field(xmain, "xview");
+                    Find<ComboBox>(view, "cbNewSekAddr").Text = "";
+                    Find<Button>(view, "bPlus").PerformClick();
+                    Find<Button>(view, "bMinus").PerformClick();
+                    Assert.Equal("", Find<ComboBox>(view, "cbNewSekAddr").Text);
+                }
+                Assert.Equal(6, dialogs.Messages.Count(m => m == Language.getText(31)));
+            }
+        }
+
+        [Fact]
+        public void SpecificReadout_BothExportGroupsLockSchein()
+        {
+            XMain xmain = new XMain();
+            xmain.Show();
+            Call(xmain, "updateMenu", (int)XMenuIndex.SETSPECIFICREAD);
+            XSetSpecificReadOut view = OpenForm<XSetSpecificReadOut>();
+            Find<CheckBox>(view, "cb_Wirk_Export_T1_L1").Checked = true;
+            Find<CheckBox>(view, "cb_Blind_Export_T1_L1").Checked = true;
+
+            Assert.False(Find<CheckBox>(view, "cb_Aktuelle_Schein_Total").Enabled);
+        }
+
+        [Fact]
         public void HelpMenu_InfoShowsTitleProductAndVersion_ManualLiesBesideTheExe()
         {
             XMain xmain = new XMain();

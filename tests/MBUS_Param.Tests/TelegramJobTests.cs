@@ -143,6 +143,7 @@ namespace MBUS_Param.Tests
             Assert.Equal(new[] { "140", "200", "254", "255" }, Find<ComboBox>(xmain, "cbPrimAddr").Items.Cast<string>());
             Assert.Equal(new[] { "140", "200" }, File.ReadAllLines("primAddr.dav"));
 
+            Call(xsearch, "dataGridView1_CellContentClick", grid, new DataGridViewCellEventArgs(0, -1));
             Call(xsearch, "dataGridView1_CellContentClick", grid, new DataGridViewCellEventArgs(5, 1));
             XaddNewModule add = OpenForm<XaddNewModule>();
             Find<TextBox>(add, "tfName").Text = "Meter 200";
@@ -431,6 +432,8 @@ namespace MBUS_Param.Tests
             Assert.Contains("\r\nTX:10 7A 01 7B 16\r\nRX:E5", File.ReadAllText(path));
             Find<Button>(xsend, "bClear").PerformClick();
             Assert.Equal("", log);
+            xsend.setReceivedData("5");
+            Assert.Equal("5", log);
         }
 
         [Fact]

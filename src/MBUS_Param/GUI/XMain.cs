@@ -597,7 +597,9 @@ namespace MBUS_Param.GUI
   
         private void vScrollBar1_Scroll(object sender, ScrollEventArgs e)
         {
-            updateMenu(e.NewValue);
+            // The value is already an entry's index, but updateMenu adds the overflow to values up
+            // to iAnzZeilenInLB, so it is taken off here first.
+            updateMenu(e.NewValue <= iAnzZeilenInLB ? e.NewValue - iIndexOverflow : e.NewValue);
         }
 
         private void lbMenuOben_SelectedIndexChanged(object sender, EventArgs e)
@@ -874,9 +876,9 @@ namespace MBUS_Param.GUI
             if (!cbSekAddr.Items.Contains(sSekAddr))
             {
                 int i = 0;
-                // The scan stops one before the end, so a new address is never placed after the
-                // current last item.
-                while (i < cbSekAddr.Items.Count - 1 && Int32.Parse((string)cbSekAddr.Items[i]) < Int32.Parse(sSekAddr))
+                // Finds the first item not smaller than the new address; a larger address goes
+                // after the current last item.
+                while (i < cbSekAddr.Items.Count && Int32.Parse((string)cbSekAddr.Items[i]) < Int32.Parse(sSekAddr))
                 {
                     i++;
                 }

@@ -48,6 +48,9 @@ namespace MBUS_Param.GUI {
         #endregion
 
         private void bPlus_Click(object sender, EventArgs e) {
+            // Text that is no valid address gets action()'s message and is not stepped.
+            if (!action())
+                return;
             // 99999999 wraps to 00000000. Each Text assignment in the padding loop raises
             // TextChanged, so action() also sees the unpadded value, which is still a valid
             // number.
@@ -61,6 +64,8 @@ namespace MBUS_Param.GUI {
         }
 
         private void bMinus_Click(object sender, EventArgs e) {
+            if (!action())
+                return;
             // 00000000 wraps to 99999999.
             if (int.Parse(this.cbNewSekAddr.Text) != 0) {
                 this.cbNewSekAddr.Text = "" + (int.Parse(this.cbNewSekAddr.Text) - 1);

@@ -272,11 +272,13 @@ namespace MBUS_Param.GUI
 	    	String ordnerName = folderBrowserDialog1.SelectedPath;
 	   		tbReadoutDir.Text = ordnerName;
 	    }
+	    folderBrowserDialog1.Dispose();
     }
 		//ermöglicht den Optionenbutton in XMain zu aktivieren nachdem die Options Form geschlossen wurde.
     	private void XOptions_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			xmain.tsMOptionen.Enabled = true;
+			if(xmain != null)
+				xmain.tsMOptionen.Enabled = true;
 		}	
 	}
 }

@@ -237,7 +237,7 @@ namespace MBUS_Param.GUI
         {
             SaveFileDialog sfd = new SaveFileDialog();
 
-            sfd.Filter = "csv files (*.csv)|*.*";
+            sfd.Filter = "csv files (*.csv)|*.csv";
             sfd.DefaultExt = "csv";
             sfd.AddExtension = true;
             sfd.RestoreDirectory = true;

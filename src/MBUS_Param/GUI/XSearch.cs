@@ -182,6 +182,11 @@ namespace MBUS_Param.GUI
         /// <param name="e"></param>
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // Only the add button of a row opens the window; header clicks come with row -1.
+            if (e.RowIndex < 0 || e.ColumnIndex != tAdd.Index)
+            {
+                return;
+            }
             // The grid's blank new row has null cell values, so the null check below makes a click
             // there do nothing.
             string sPrimAddr = (string) dataGridView.Rows[e.RowIndex].Cells[0].Value;

@@ -107,8 +107,9 @@ namespace MBUS_Param.GUI
                 
                 txtReceived.Text += sReceived;
                
-                // Selecting near the end and scrolling keeps the newest text in view.
-                txtReceived.Select(txtReceived.Text.Length - 2, 1);
+                // Selecting near the end and scrolling keeps the newest text in view. A log of a
+                // single character, e.g. after Clear during an answer, is selected from its start.
+                txtReceived.Select(Math.Max(txtReceived.Text.Length - 2, 0), 1);
                
                 txtReceived.ScrollToCaret();
                 
@@ -179,6 +180,7 @@ namespace MBUS_Param.GUI
                 System.IO.File.AppendAllText(path, appendText);
                 MessageBox.Show("File saved");
             }
+            sfd.Dispose();
 
         }
     }

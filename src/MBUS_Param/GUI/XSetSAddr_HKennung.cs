@@ -47,6 +47,11 @@ namespace MBUS_Param.GUI
         /// </summary>
         private void bPlus_Click(object sender, System.EventArgs e)
 		{
+            // Text that is no valid address gets action()'s message and is not stepped.
+            if (!action())
+            {
+                return;
+            }
             // Stepping up from 99999999 wraps to 00000000 instead of producing a ninth digit.
             if (int.Parse(this.cbNewSekAddr.Text) != 99999999)
             {
@@ -71,6 +76,10 @@ namespace MBUS_Param.GUI
         /// </summary>
         private void bMinus_Click(object sender, System.EventArgs e)
 		{
+            if (!action())
+            {
+                return;
+            }
             if (int.Parse(this.cbNewSekAddr.Text) != 0)
             {
                 this.cbNewSekAddr.Text

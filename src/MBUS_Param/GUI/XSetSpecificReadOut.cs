@@ -1070,11 +1070,12 @@ namespace MBUS_Param.GUI
             }
 
             // With both export groups checked, Wirk Export holds E and Blind Export takes K (flag
-            // 64), leaving no slot for the power rows.
+            // 64), leaving no slot for the power rows or Schein.
             if (getChecked(typeEnum.BLIND_EXPORT) && getChecked(typeEnum.WIRK_EXPORT))
             {
                 disableCheckboxType(typeEnum.AKTULLE_BLIND);
                 disableCheckboxType(typeEnum.AKTUELLE_WIRK_BLIND);
+                disableCheckboxType(typeEnum.AKTUELLE_SCHEIN);
             }
 
             // Blind Export together with power rows fits only with Blind Export in E, which needs

@@ -24,13 +24,14 @@ namespace MBUS_Param.GUI
             String sMM;
             String sS;
             // Each part is padded to two digits, e.g. 9:7:3 becomes 09:07:03. The year is left as
-            // is.
-            sD = "" + DateTime.Now.Day;
-            sM = "" + DateTime.Now.Month;
-            sY = "" + DateTime.Now.Year;
-            sH = "" + DateTime.Now.Hour;
-            sMM = "" + DateTime.Now.Minute;
-            sS = "" + DateTime.Now.Second;
+            // is. All parts come from one reading of the clock.
+            DateTime now = DateTime.Now;
+            sD = "" + now.Day;
+            sM = "" + now.Month;
+            sY = "" + now.Year;
+            sH = "" + now.Hour;
+            sMM = "" + now.Minute;
+            sS = "" + now.Second;
 
             if (sD.Length == 1)
                 sD = "0" + sD;

@@ -93,10 +93,10 @@ namespace MBUS_Param.GUI
 			try {
 				// Leading zeros are accepted, so "042" parses to 42.
 				int iPrimAddr = int.Parse(cbNewPrimAddr.Text);
-				if (iPrimAddr <= 255) {
+				if (iPrimAddr >= 0 && iPrimAddr <= 250) {
 					newPrimAddr.INewPrimAddr = iPrimAddr;
 				} else {
-					// Sends values above 255 to the same message as text that does not parse.
+					// Sends values outside 0 to 250 to the same message as text that does not parse.
 					throw new Exception();
 				}
 				return true;
