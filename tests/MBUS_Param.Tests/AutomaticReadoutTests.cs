@@ -60,6 +60,7 @@ namespace MBUS_Param.Tests
             Find<ListBox>(xauto, "lbModules").SelectedIndex = 0;
             Find<Button>(xauto, "bEditModule").PerformClick();
             XaddNewModule edit = OpenForm<XaddNewModule>();
+            Assert.True(Find<ComboBox>(edit, "cbBaudrate").Enabled);
             Find<TextBox>(edit, "tfName").Text = "Meter C";
             Find<Button>(edit, "bGo").PerformClick();
 
@@ -74,6 +75,30 @@ namespace MBUS_Param.Tests
             Assert.Empty(xauto.readout.getModules());
             Assert.Equal(1, xauto.readout.importXml(export));
             Assert.Equal("87654328", new AutoReadout(null).getModules().Single().sekAddr);
+        }
+
+        [Fact]
+        public void AddDialog_EnablesAdd_WhenThePrimaryAddressIsEnteredLast()
+        {
+            open();
+            Find<Button>(xauto, "bAddModule").PerformClick();
+            XaddNewModule add = OpenForm<XaddNewModule>();
+            Find<TextBox>(add, "tfName").Text = "Meter A";
+            Find<TextBox>(add, "tfSekAddr").Text = "12345678";
+            Find<TextBox>(add, "tfPrimAddr").Text = "1";
+
+            Assert.True(Find<Button>(add, "bGo").Enabled);
+        }
+
+        [Fact]
+        public void AddDialog_TickingTheBaudRateBox_EnablesTheBaudRateChoice()
+        {
+            open();
+            Find<Button>(xauto, "bAddModule").PerformClick();
+            XaddNewModule add = OpenForm<XaddNewModule>();
+            Find<CheckBox>(add, "checkboxBaudrate").Checked = true;
+
+            Assert.True(Find<ComboBox>(add, "cbBaudrate").Enabled);
         }
 
         [Fact]

@@ -152,13 +152,13 @@ namespace Syrevo.GUI.AutomaticReadout
 
             cbBaudrate.SelectedText = m.baudrate;
 
-            cbBaudrate.Enabled = false;
+            cbBaudrate.Enabled = checkboxBaudrate.Checked;
             checkInput();
         }
 
         private void checkboxBaudrate_CheckedChanged(object sender, EventArgs e)
         {
-            cbBaudrate.Enabled = false;
+            cbBaudrate.Enabled = checkboxBaudrate.Checked;
         }
 
         /// <summary>
@@ -187,15 +187,15 @@ namespace Syrevo.GUI.AutomaticReadout
         }
 
         /// <summary>
-        /// KeyPress is raised before the typed character reaches Text, so this check sees the text
-        /// as it was before the key.
+        /// TextChanged is raised after every change of Text, typed, deleted or pasted, so this
+        /// check sees the text as it is now.
         /// </summary>
-        private void tfPrimAddr_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void tfPrimAddr_TextChanged(object sender, EventArgs e)
         {
             checkInput();
         }
 
-        private void tfSekAddr_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void tfSekAddr_TextChanged(object sender, EventArgs e)
         {
             checkInput();
         }
@@ -387,7 +387,7 @@ namespace Syrevo.GUI.AutomaticReadout
             this.tfSekAddr.Name = "tfSekAddr";
             this.tfSekAddr.Size = new System.Drawing.Size(104, 22);
             this.tfSekAddr.TabIndex = 8;
-            this.tfSekAddr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tfSekAddr_KeyPress);
+            this.tfSekAddr.TextChanged += new System.EventHandler(this.tfSekAddr_TextChanged);
             // 
             // tfPrimAddr
             // 
@@ -396,7 +396,7 @@ namespace Syrevo.GUI.AutomaticReadout
             this.tfPrimAddr.Name = "tfPrimAddr";
             this.tfPrimAddr.Size = new System.Drawing.Size(104, 22);
             this.tfPrimAddr.TabIndex = 7;
-            this.tfPrimAddr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tfPrimAddr_KeyPress);
+            this.tfPrimAddr.TextChanged += new System.EventHandler(this.tfPrimAddr_TextChanged);
             // 
             // rbSekAddr
             // 
