@@ -274,6 +274,9 @@ namespace Syrevo.GUI.AutomaticReadout
             }
             catch (Exception ex)
             {
+                //Ein nicht gestartetes Readout schließt das schon geöffnete Fenster (XSend) wieder
+                if (!isStarted)
+                    StopAutomatic();
                 MessageBox.Show(ex.Message);
             }
         }
@@ -409,7 +412,7 @@ namespace Syrevo.GUI.AutomaticReadout
                 OpenFileDialog ofd = new OpenFileDialog();
                 ofd.RestoreDirectory = true;
                 //Es wird ein OpenFileDialog angezeigt
-                OpenFileDialog dlg = new OpenFileDialog();
+                OpenFileDialog dlg = ofd;
                 //Filter wird gesetzt
                 ofd.Filter = "xml files (*.xml)|*.*";
                 if (dlg.ShowDialog() == DialogResult.OK)
