@@ -49,6 +49,32 @@ namespace MBUS_Param.Tests
             typeof(Telegram).GetField("iTimeoutSearch", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(telegram, 10);
         }
 
+        /// <summary>
+        /// Clicks Send (in the search entry) and waits until the search has finished.
+        /// </summary>
+        private void runSearch()
+        {
+            Find<Button>(xmain, "bSenden").PerformClick();
+            Thread search = (Thread)Field(telegram, "tSearch");
+            WaitFor(() => !search.IsAlive, 240);
+            Pump(200);
+        }
+
+        /// <summary>
+        /// With meter 1 on the line, starts a readout of the absent address 7 and returns its
+        /// thread once the request went out; the thread then waits for the timeout.
+        /// </summary>
+        private Thread readOutAbsentMeter()
+        {
+            open(Meter1);
+            select(XMenuIndex.VAEKTY);
+            Find<ComboBox>(xmain, "cbPrimAddr").Text = "007";
+            Find<Button>(xmain, "bSenden").PerformClick();
+            Thread sending = (Thread)Field(telegram, "tSenden");
+            WaitFor(() => standIn.Output.Any(l => l.StartsWith("RX [no meter] 10 7B 07")));
+            return sending;
+        }
+
         private void sendPrim(string addr)
         {
             Find<RadioButton>(xmain, "rbPrimarAddr").Checked = true;
@@ -128,10 +154,7 @@ namespace MBUS_Param.Tests
             open("140:12345678:ABB:1:2", Meter200);
             fastSearch();
             select(XMenuIndex.SEARCHMENU);
-            Find<Button>(xmain, "bSenden").PerformClick();
-            Thread search = (Thread)Field(telegram, "tSearch");
-            WaitFor(() => !search.IsAlive, 240);
-            Pump(200);
+            runSearch();
 
             XSearch xsearch = OpenForm<XSearch>();
             DataGridView grid = Find<DataGridView>(xsearch, "dataGridView");
@@ -159,10 +182,7 @@ namespace MBUS_Param.Tests
             fastSearch();
             Find<RadioButton>(xmain, "rbSekAddr").Checked = true;
             select(XMenuIndex.SEARCHMENU);
-            Find<Button>(xmain, "bSenden").PerformClick();
-            Thread search = (Thread)Field(telegram, "tSearch");
-            WaitFor(() => !search.IsAlive, 120);
-            Pump(200);
+            runSearch();
 
             // Both secondary addresses end in 8, so both answer FFFFFFF8; the search then selects
             // FFFFFF78 and FFFFFF28 one by one.
@@ -175,6 +195,52 @@ namespace MBUS_Param.Tests
             Assert.Equal(new[] { "12345678", "87654328" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                 .Select(r => (string)r.Cells[1].Value).OrderBy(s => s));
             Assert.Equal(new[] { "12345678", "87654328" }, File.ReadAllLines("sekAddr.dav").OrderBy(s => s));
+        }
+
+        [Fact]
+        public void SecondarySearch_TwoMetersWithOneIdNumber_DoNotEndTheSearch()
+        {
+            open("1:12345678:ABB:1:2", "2:12345678:ABB:1:2", "3:87654329:ABB:1:2");
+            fastSearch();
+            Find<RadioButton>(xmain, "rbSekAddr").Checked = true;
+            select(XMenuIndex.SEARCHMENU);
+            runSearch();
+
+            // The two meters still collide with all eight digits known; the search goes on with
+            // the last digit 9.
+            DataGridView grid = Find<DataGridView>(OpenForm<XSearch>(), "dataGridView");
+            Assert.Equal(new[] { "87654329" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => (string)r.Cells[1].Value));
+        }
+
+        [Fact]
+        public void Search_OnAMissingPort_SaysSo_AndTheNextSearchOnTheRightPortWorks()
+        {
+            open(Meter1);
+            fastSearch();
+            Find<RadioButton>(xmain, "rbSekAddr").Checked = true;
+            select(XMenuIndex.SEARCHMENU);
+            Parameter.SComPort = port + "x";
+            using (Dialogs dialogs = new Dialogs())
+            {
+                runSearch();
+                Assert.Single(dialogs.Messages);
+            }
+
+            Parameter.SComPort = port;
+            runSearch();
+            DataGridView grid = Find<DataGridView>(OpenForm<XSearch>(), "dataGridView");
+            Assert.Equal("12345678", grid.Rows[0].Cells[1].Value);
+        }
+
+        [Fact]
+        public void ASendStoppedByPickingAnotherEntry_ClosesThePort()
+        {
+            Thread sending = readOutAbsentMeter();
+            select(XMenuIndex.INITMODULE);
+
+            WaitFor(() => !sending.IsAlive);
+            WaitFor(() => Field(Field(telegram, "mcom"), "port") == null);
         }
 
         [Fact]
@@ -220,13 +286,8 @@ namespace MBUS_Param.Tests
         [Fact]
         public void SendWhileOneRuns_IsRefusedWithText54()
         {
-            open(Meter1);
-            select(XMenuIndex.VAEKTY);
-            Find<ComboBox>(xmain, "cbPrimAddr").Text = "007";
-            Find<Button>(xmain, "bSenden").PerformClick();
-            Thread first = (Thread)Field(telegram, "tSenden");
             // Both sends share the telegram's frame field: the second waits until the first went out.
-            WaitFor(() => standIn.Output.Any(l => l.StartsWith("RX [no meter] 10 7B 07")));
+            Thread first = readOutAbsentMeter();
 
             using (Dialogs dialogs = new Dialogs())
             {

@@ -11,9 +11,16 @@ namespace MBUS_Param.Logik
         private SerialPort port;
         private Telegram telegram;
         private SerialDataReceivedEventHandler eventHandler;
+        private Thread closeThread;
 
         public void openCom(string sComPort, int iBaudrate)
         {
+            // A close started by closeCom is waited for, so it cannot close or clear the port
+            // opened here.
+            if (closeThread != null)
+            {
+                closeThread.Join();
+            }
             if (port == null)
             {
                 // Meter-bus framing here is 8 data bits, even parity and one stop bit. The receive
@@ -61,8 +68,8 @@ namespace MBUS_Param.Logik
         public void closeCom()
         {
             // close runs on its own thread, so closeCom returns before the port is actually
-            // closed.
-            Thread closeThread = new Thread(new ThreadStart(close));
+            // closed; the next openCom waits for it.
+            closeThread = new Thread(new ThreadStart(close));
             closeThread.Start();
         }
 

@@ -207,7 +207,6 @@ namespace MBUS_Param.Logik
 								automatic.next();
 							}
 						}
-						mcom.closeCom();
 						bfertig = true;
 					} catch (IOException) {
 						bfertig = true;
@@ -216,6 +215,8 @@ namespace MBUS_Param.Logik
 					} catch (Exception ex) {
 						bfertig = true;
 						MessageBox.Show(ex.Message);
+					} finally {
+						mcom.closeCom();
 					}
 				} else {
 					if (xsend != null && xReadOutData != null && xReadOutData.Visible) {
@@ -298,8 +299,11 @@ namespace MBUS_Param.Logik
 					searchSekAddr("");
 				}
 				mcom.closeCom();
-			} catch(Exception) {
-
+			} catch(ThreadAbortException) {
+				//Abbruch durch search() (braucht den Port weiter) oder close() (schliesst ihn)
+			} catch(Exception ex) {
+				mcom.closeCom();
+				MessageBox.Show(ex.Message);
 			}
         }
 
@@ -855,7 +859,7 @@ namespace MBUS_Param.Logik
 		/// the known suffix in sLast grows from the right one digit at a time (0-9). A multi-byte
 		/// reply means a collision, so the search goes one digit deeper. An 0xE5 answer is
 		/// confirmed up to three times before the device is read out. The recursion is at most 8
-		/// levels deep.
+		/// levels deep: once all eight digits are known, the search moves on to the next digit.
 		/// </summary>
 		private void searchSekAddr(String sLast) {
 			int length;
@@ -909,12 +913,12 @@ namespace MBUS_Param.Logik
 							if (resultat == 0xe5) {
 								Thread.Sleep(1800);
 								foundUnit(false, 0, "" + (char)resultat);
-							} else {
+							} else if (length < 7) {
 								Thread.Sleep(50);
 								searchSekAddr("" + i + sLast);
 							}
 						}
-					} else {
+					} else if (length < 7) {
 						searchSekAddr("" + i + sLast);
 					}
 				} else {
