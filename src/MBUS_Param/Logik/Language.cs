@@ -77,6 +77,7 @@ namespace MBUS_Param.Logik
                         }
                         catch (Exception)
                         {
+                            sr.Close();
                             throw new Exception("Error reading Language File");
                         }
                     }

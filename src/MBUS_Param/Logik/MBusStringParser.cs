@@ -503,14 +503,14 @@ namespace MBUS_Param.Logik
         /// </summary>
         public bool ParseString(string sString)
         {
-            // Header ist mindestens 18 Chars lang
-            if (sString.Length < 18)
+            // Header ist mindestens 19 Chars lang
+            if (sString.Length < 19)
             {
                 return false;
             }
 			
-            // Wenn der erste Wert kein Vorspann ist, dann ungueltig
-            if ((sString[0] != (char)0x68) && (sString[3] != (char)0x68))
+            // Wenn der erste oder vierte Wert kein Vorspann ist, dann ungueltig
+            if ((sString[0] != (char)0x68) || (sString[3] != (char)0x68))
             {
                 return false;
             }
@@ -655,7 +655,7 @@ namespace MBUS_Param.Logik
             // The guard requires the last byte it reads (iPosition+8) to exist. If it does not,
             // the method returns an empty result without moving the cursor, which ends the parse
             // loop.
-            if (sData.Length < iPosition + 8)
+            if (sData.Length < iPosition + 9)
             {
                 return new string[0][];
             }
@@ -702,7 +702,7 @@ namespace MBUS_Param.Logik
             string[][] sParsedData = new string[1][];
             PHASE_ENUM phase = PHASE_ENUM.INVALID;
 
-            if (sData.Length < iPosition + 8)
+            if (sData.Length < iPosition + 9)
             {
                 return new string[0][];
             }
@@ -818,7 +818,7 @@ namespace MBUS_Param.Logik
 
             PHASE_ENUM phase = PHASE_ENUM.INVALID;
 
-            if (sData.Length < iPosition + 8)
+            if (sData.Length < iPosition + 9)
             {
                 return new string[0][];
             }
@@ -920,7 +920,7 @@ namespace MBUS_Param.Logik
 			
             // The guard checks the last index read (+6). Failure returns an empty array and leaves
             // the cursor in place.
-            if (sData.Length < iPosition + 6)
+            if (sData.Length < iPosition + 7)
             {
                 return new string[0][];
             }
@@ -988,7 +988,7 @@ namespace MBUS_Param.Logik
 
             string[][] sParsedData = new string[1][];
 
-            if (sData.Length < iPosition + 6)
+            if (sData.Length < iPosition + 7)
             {
                 return new string[0][];
             }
@@ -1341,7 +1341,7 @@ namespace MBUS_Param.Logik
             PHASE_ENUM phase = PHASE_ENUM.INVALID;
 
             // The guard covers the last byte read (+7).
-            if (sData.Length < iPosition + 7)
+            if (sData.Length < iPosition + 8)
             {
                 return new string[0][];
             }
@@ -1404,7 +1404,7 @@ namespace MBUS_Param.Logik
         {
             string[][] sParsedData = new string[1][];
 
-            if (sData.Length < iPosition + 5)
+            if (sData.Length < iPosition + 6)
             {
                 return new string[0][];
             }
@@ -1462,8 +1462,7 @@ namespace MBUS_Param.Logik
             else if (sData[iPosition + 3] == 0x03 || sData[iPosition + 3] == 0x05 || sData[iPosition + 3] == 0x06)
             {
                 // This delegation lets a total reactive energy record that arrives under the
-                // reactive power table entry still be decoded. That method rejects 0x06, so such a
-                // record ends the parse.
+                // reactive power table entry still be decoded.
                 return BlindEnergieImportTotal(sData);
             }
             else
@@ -1619,7 +1618,7 @@ namespace MBUS_Param.Logik
 
             PHASE_ENUM phase = PHASE_ENUM.INVALID;
 
-            if (sData.Length < iPosition + 6)
+            if (sData.Length < iPosition + 7)
             {
                 return new string[0][];
             }
@@ -1701,7 +1700,7 @@ namespace MBUS_Param.Logik
         {
             string[][] sParsedData = new string[1][];
 
-            if (sData.Length < iPosition + 4)
+            if (sData.Length < iPosition + 5)
             {
                 return new string[0][];
             }
@@ -1728,7 +1727,7 @@ namespace MBUS_Param.Logik
             string[][] sParsedData = new string[1][];
             PHASE_ENUM phase = PHASE_ENUM.INVALID;
 
-            if (sData.Length < iPosition + 7)
+            if (sData.Length < iPosition + 8)
             {
                 return new string[0][];
             }
@@ -1789,7 +1788,7 @@ namespace MBUS_Param.Logik
         {
             string[][] sParsedData = new string[1][];
 
-            if (sData.Length < iPosition + 5)
+            if (sData.Length < iPosition + 6)
             {
                 return new string[0][];
             }
@@ -1818,7 +1817,7 @@ namespace MBUS_Param.Logik
 
             PHASE_ENUM phase = PHASE_ENUM.INVALID;
 
-            if (sData.Length < iPosition + 5)
+            if (sData.Length < iPosition + 6)
             {
                 return new string[0][];
             }
@@ -1876,7 +1875,7 @@ namespace MBUS_Param.Logik
         {
             string[][] sParsedData = new string[1][];
 
-            if (sData.Length < iPosition + 3)
+            if (sData.Length < iPosition + 4)
             {
                 return new string[0][];
             }
@@ -1904,7 +1903,7 @@ namespace MBUS_Param.Logik
             string[][] sParsedData = new string[1][];
 
 			
-            if (sData.Length < iPosition + 4)
+            if (sData.Length < iPosition + 5)
             {
                 return new string[0][];
             }
@@ -1935,7 +1934,7 @@ namespace MBUS_Param.Logik
 		
             string[][] sParsedData = new string[1][];
 			
-            if (sData.Length < iPosition + 3)
+            if (sData.Length < iPosition + 4)
             {
                 return new string[0][];
             }
@@ -1957,7 +1956,7 @@ namespace MBUS_Param.Logik
             string[][] sParsedData = new string[1][];
 		    string result = "0";
 			
-            if (sData.Length < iPosition + 3)
+            if (sData.Length < iPosition + 4)
             {
                 return new string[0][];
             }
@@ -1996,7 +1995,7 @@ namespace MBUS_Param.Logik
         {
             string[][] sParsedData = new string[1][];
 
-            if (sData.Length < iPosition + 5)
+            if (sData.Length < iPosition + 6)
             {
                 return new string[0][];
             }
@@ -2044,15 +2043,14 @@ namespace MBUS_Param.Logik
         {
             string[][] sParsedData = new string[1][];
 
-            // This guard checks only up to +5, although the value reads reach +7.
-            if (sData.Length < iPosition + 5)
+            // The guard covers the last byte read (+7).
+            if (sData.Length < iPosition + 8)
             {
                 return new string[0][];
             }
-            // Only scale codes 0x03 and 0x05 are accepted. Any other code returns an empty array
-            // without advancing, which ends ParseString's loop, so the 0x06 case below is never
-            // reached.
-            if (sData[iPosition + 3]!=0x03 && sData[iPosition + 3] != 0x05)
+            // Only scale codes 0x03, 0x05 and 0x06 are accepted. Any other code returns an empty
+            // array without advancing, which ends ParseString's loop.
+            if (sData[iPosition + 3]!=0x03 && sData[iPosition + 3] != 0x05 && sData[iPosition + 3] != 0x06)
             {
                 return new string[0][];
 
@@ -2190,6 +2188,10 @@ namespace MBUS_Param.Logik
             statusByte = "0";
 
             momTarif = "0";           
+
+            wirkEnergieImportTotal = "0";
+
+            blindEnergieImportTotal = "0";
 
         }
     }

@@ -183,22 +183,28 @@ namespace MBUS_Param.Logik
                 if (fs != null)
                 {
                     StreamReader sr = new StreamReader(fs);
-                    sComPort = sr.ReadLine();
-                    iBaudrate = int.Parse(sr.ReadLine());
-                    iSprache = int.Parse(sr.ReadLine());
-                    if (!sr.EndOfStream)
+                    try
                     {
-                        iInterval = int.Parse(sr.ReadLine());
+                        sComPort = sr.ReadLine();
+                        iBaudrate = int.Parse(sr.ReadLine());
+                        iSprache = int.Parse(sr.ReadLine());
+                        if (!sr.EndOfStream)
+                        {
+                            iInterval = int.Parse(sr.ReadLine());
+                        }
+                        if (!sr.EndOfStream)
+                        {
+                            iDefaultBaudrate = int.Parse(sr.ReadLine());
+                        }
+                        if (!sr.EndOfStream)
+                        {
+                            sDefaultReadoutDirectory = sr.ReadLine();
+                        }
                     }
-                    if (!sr.EndOfStream)
+                    finally
                     {
-                        iDefaultBaudrate = int.Parse(sr.ReadLine());
+                        sr.Close();
                     }
-                    if (!sr.EndOfStream)
-                    {
-                        sDefaultReadoutDirectory = sr.ReadLine();
-                    }
-                    sr.Close();
                 }
             }
             else

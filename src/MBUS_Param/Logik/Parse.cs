@@ -329,7 +329,7 @@ namespace MBUS_Param.Logik
 	                output = "m^3";
 	                break;
 	            case '\x17':
-	                output = "km^3 * 0.01";
+	                output = "m^3 * 10";
 	                break;
 	            /* E001 1nnn Mass 10(nnn-3) kg */
 	            case '\x18':
@@ -458,7 +458,7 @@ namespace MBUS_Param.Logik
 	                output = "m^3/h";
 	                break;
 	            case '?':
-	                output = "km^3/h * 0.01";
+	                output = "m^3/h * 10";
 	                break;
 	            /* E100 0nnn Volume Flow ext. 10(nnn-7) m3/min */
 	            case '@':
