@@ -67,7 +67,7 @@ namespace MBUS_Param.Tests
         private Thread readOutAbsentMeter()
         {
             open(Meter1);
-            select(XMenuIndex.VAEKTY);
+            select(XMenuIndex.READOUT);
             Find<ComboBox>(xmain, "cbPrimAddr").Text = "007";
             Find<Button>(xmain, "bSenden").PerformClick();
             Thread sending = (Thread)Field(telegram, "tSenden");
@@ -258,7 +258,7 @@ namespace MBUS_Param.Tests
         public void ReadOut_ShowsTheMetersValues()
         {
             open(Meter1);
-            select(XMenuIndex.VAEKTY);
+            select(XMenuIndex.READOUT);
             sendPrim("001");
 
             Assert.True(((Form)Field(xmain, "xreadoutdata")).Visible);
@@ -276,7 +276,7 @@ namespace MBUS_Param.Tests
         public void ReadOut_FromAnAbsentMeter_ShowsTheTimeout()
         {
             open(Meter1);
-            select(XMenuIndex.VAEKTY);
+            select(XMenuIndex.READOUT);
             sendPrim("007");
 
             Assert.Contains(Find<ListBox>(xsend, "taAntwort").Items.Cast<string>(), s => s.Contains("->Timeout"));
@@ -322,7 +322,7 @@ namespace MBUS_Param.Tests
 
             Assert.Equal(new[] { "005", "254", "255" }, Find<ComboBox>(xmain, "cbPrimAddr").Items.Cast<string>());
             Assert.Equal("005", new AutoReadout(null).getModules()[0].primAddr);
-            select(XMenuIndex.VAEKTY);
+            select(XMenuIndex.READOUT);
             sendPrim("005");
             Assert.Equal("005", value(Language.getText(65)));
         }
@@ -338,7 +338,7 @@ namespace MBUS_Param.Tests
 
             Assert.Contains("11223344", Find<ComboBox>(xmain, "cbSekAddr").Items.Cast<string>());
             Assert.Equal("11223344", new AutoReadout(null).getModules()[0].sekAddr);
-            select(XMenuIndex.VAEKTY);
+            select(XMenuIndex.READOUT);
             sendPrim("001");
             Assert.Equal("11223344", value(Language.getText(106)));
         }
@@ -354,7 +354,7 @@ namespace MBUS_Param.Tests
             sendSek("12345678");
 
             Assert.Contains("RX:E5", log);
-            select(XMenuIndex.VAEKTY);
+            select(XMenuIndex.READOUT);
             sendPrim("001");
             Assert.Equal("55667788", value(Language.getText(106)));
             Assert.Equal("XYZ", value(Language.getText(67)));
@@ -368,7 +368,7 @@ namespace MBUS_Param.Tests
             Find<CheckBox>(OpenForm<XResetEnergy>(), "cbResetWirk").Checked = true;
             sendPrim("001");
 
-            select(XMenuIndex.VAEKTY);
+            select(XMenuIndex.READOUT);
             sendPrim("001");
             Assert.Equal(string.Format("{0:0.000} kWh", 0.0), value(activeEnergyL1));
             Assert.NotEqual(string.Format("{0:0.000} kvarh", 0.0), value(Language.getText(173)));
@@ -409,7 +409,7 @@ namespace MBUS_Param.Tests
             sendPrim("001");
             string selection = ((SetSpecifcReadOut)view.getImpl()).SData;
 
-            select(XMenuIndex.VAEKTY);
+            select(XMenuIndex.READOUT);
             sendPrim("001");
             Assert.Equal(Parse.convertToHexString(selection.Substring(0, 1)), value("S0"));
             Assert.Equal(Parse.convertToHexString(selection.Substring(3, 1)), value("S3"));
@@ -418,7 +418,7 @@ namespace MBUS_Param.Tests
 
             select(XMenuIndex.SETDEFAULTREAD);
             sendPrim("001");
-            select(XMenuIndex.VAEKTY);
+            select(XMenuIndex.READOUT);
             sendPrim("001");
             Assert.Equal("FF", value("S0"));
         }
@@ -501,7 +501,7 @@ namespace MBUS_Param.Tests
         public void ReadoutTable_Exports()
         {
             open(Meter1);
-            select(XMenuIndex.VAEKTY);
+            select(XMenuIndex.READOUT);
             sendPrim("001");
             string path = Path.Combine(dir, "readout.csv");
             using (Dialogs dialogs = new Dialogs(path))

@@ -683,7 +683,7 @@ namespace MBUS_Param.GUI
                 {
                     case (int)XMenuIndex.SEARCHMENU: xview = null; xsuche = new XSearch(telegramm, rbPrimarAddr.Checked, (XMain)this); break;
                     case (int)XMenuIndex.INITMODULE: iTelegram = new InitMbusModul(); telegramm.register(iTelegram); break;
-                    case (int)XMenuIndex.VAEKTY: iTelegram = new ReadOut(); telegramm.register(iTelegram); break;
+                    case (int)XMenuIndex.READOUT: iTelegram = new ReadOut(); telegramm.register(iTelegram); break;
                     case (int)XMenuIndex.READERRORFLAGS: iTelegram = new ReadErrorFlags(); telegramm.register(iTelegram); break;
                     case (int)XMenuIndex.SETPRIMADDR: xview = new XnewPrimAddr((XMain)this); break;
                     case (int)XMenuIndex.SETSEKADDR: xview = new XnewSekAddr((XMain)this); break;

@@ -8,7 +8,7 @@ namespace MBUS_Param.GUI
     {
         SEARCHMENU = 0,
         INITMODULE = 1,
-        VAEKTY = 2,
+        READOUT = 2,
         READERRORFLAGS = 3,
         SETPRIMADDR = 4,
         SETSEKADDR = 5,

@@ -118,18 +118,18 @@ namespace MBUS_Param.Logik
         {
             try
             {
-                String dayta = "";
+                String sData = "";
                 int c = 0;
                 // At least one byte is read, then reading goes on until the buffer is empty. Each
                 // byte becomes one char from 0 to 255, so the string holds raw bytes.
                 do
                 {
-                    dayta += (char)port.ReadByte();
+                    sData += (char)port.ReadByte();
                     c++;
                 } while (port.BytesToRead != 0);
                 Thread.Sleep(10);
                 // setTelegram must have been called before data arrives.
-                telegram.setReceivedData(dayta);
+                telegram.setReceivedData(sData);
             }
             catch (Exception)
             {

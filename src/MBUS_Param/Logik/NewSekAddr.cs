@@ -40,50 +40,50 @@ namespace MBUS_Param.Logik {
         /// leading digit gets its own byte: 123 gives 0x23 0x01 0x00 0x00.
         /// </summary>
         public string getDaten() {
-            String __tmp = this.iSekAddr.ToString();
+            String sDaten = this.iSekAddr.ToString();
             char a, b, c, d;
 
-            if (__tmp.Length == 0) {
+            if (sDaten.Length == 0) {
                 d = c = b = a = '\0';
-            } else if (__tmp.Length == 1) {
-                a = (char)int.Parse(__tmp.Substring(0, 1), System.Globalization.NumberStyles.HexNumber);
+            } else if (sDaten.Length == 1) {
+                a = (char)int.Parse(sDaten.Substring(0, 1), System.Globalization.NumberStyles.HexNumber);
                 d = c = b = '\0';
-            } else if (__tmp.Length == 2) {
-                a = (char)int.Parse(__tmp.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
+            } else if (sDaten.Length == 2) {
+                a = (char)int.Parse(sDaten.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
                 d = c = b = '\0';
-            } else if (__tmp.Length == 3) {
-                a = (char)int.Parse(__tmp.Substring(1, 2), System.Globalization.NumberStyles.HexNumber);
-                b = (char)int.Parse(__tmp.Substring(0, 1), System.Globalization.NumberStyles.HexNumber);
+            } else if (sDaten.Length == 3) {
+                a = (char)int.Parse(sDaten.Substring(1, 2), System.Globalization.NumberStyles.HexNumber);
+                b = (char)int.Parse(sDaten.Substring(0, 1), System.Globalization.NumberStyles.HexNumber);
                 d = c = '\0';
-            } else if (__tmp.Length == 4) {
-                a = (char)int.Parse(__tmp.Substring(2, 2), System.Globalization.NumberStyles.HexNumber);
-                b = (char)int.Parse(__tmp.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
+            } else if (sDaten.Length == 4) {
+                a = (char)int.Parse(sDaten.Substring(2, 2), System.Globalization.NumberStyles.HexNumber);
+                b = (char)int.Parse(sDaten.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
                 d = c = '\0';
-            } else if (__tmp.Length == 5) {
-                a = (char)int.Parse(__tmp.Substring(3, 2), System.Globalization.NumberStyles.HexNumber);
-                b = (char)int.Parse(__tmp.Substring(1, 2), System.Globalization.NumberStyles.HexNumber);
-                c = (char)int.Parse(__tmp.Substring(0, 1), System.Globalization.NumberStyles.HexNumber);
+            } else if (sDaten.Length == 5) {
+                a = (char)int.Parse(sDaten.Substring(3, 2), System.Globalization.NumberStyles.HexNumber);
+                b = (char)int.Parse(sDaten.Substring(1, 2), System.Globalization.NumberStyles.HexNumber);
+                c = (char)int.Parse(sDaten.Substring(0, 1), System.Globalization.NumberStyles.HexNumber);
                 d = '\0';
-            } else if (__tmp.Length == 6) {
-                a = (char)int.Parse(__tmp.Substring(4, 2), System.Globalization.NumberStyles.HexNumber);
-                b = (char)int.Parse(__tmp.Substring(2, 2), System.Globalization.NumberStyles.HexNumber);
-                c = (char)int.Parse(__tmp.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
+            } else if (sDaten.Length == 6) {
+                a = (char)int.Parse(sDaten.Substring(4, 2), System.Globalization.NumberStyles.HexNumber);
+                b = (char)int.Parse(sDaten.Substring(2, 2), System.Globalization.NumberStyles.HexNumber);
+                c = (char)int.Parse(sDaten.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
                 d = '\0';
-            } else if (__tmp.Length == 7) {
-                a = (char)int.Parse(__tmp.Substring(5, 2), System.Globalization.NumberStyles.HexNumber);
-                b = (char)int.Parse(__tmp.Substring(3, 2), System.Globalization.NumberStyles.HexNumber);
-                c = (char)int.Parse(__tmp.Substring(1, 2), System.Globalization.NumberStyles.HexNumber);
-                d = (char)int.Parse(__tmp.Substring(0, 1), System.Globalization.NumberStyles.HexNumber);
+            } else if (sDaten.Length == 7) {
+                a = (char)int.Parse(sDaten.Substring(5, 2), System.Globalization.NumberStyles.HexNumber);
+                b = (char)int.Parse(sDaten.Substring(3, 2), System.Globalization.NumberStyles.HexNumber);
+                c = (char)int.Parse(sDaten.Substring(1, 2), System.Globalization.NumberStyles.HexNumber);
+                d = (char)int.Parse(sDaten.Substring(0, 1), System.Globalization.NumberStyles.HexNumber);
             } else {
                 // action() keeps the value at or below 99999999, so this branch sees exactly eight
                 // digits.
-                a = (char)int.Parse(__tmp.Substring(6, 2), System.Globalization.NumberStyles.HexNumber);
-                b = (char)int.Parse(__tmp.Substring(4, 2), System.Globalization.NumberStyles.HexNumber);
-                c = (char)int.Parse(__tmp.Substring(2, 2), System.Globalization.NumberStyles.HexNumber);
-                d = (char)int.Parse(__tmp.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
+                a = (char)int.Parse(sDaten.Substring(6, 2), System.Globalization.NumberStyles.HexNumber);
+                b = (char)int.Parse(sDaten.Substring(4, 2), System.Globalization.NumberStyles.HexNumber);
+                c = (char)int.Parse(sDaten.Substring(2, 2), System.Globalization.NumberStyles.HexNumber);
+                d = (char)int.Parse(sDaten.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
             }
-            __tmp = "" + a + b + c + d;
-            return __tmp;
+            sDaten = "" + a + b + c + d;
+            return sDaten;
         }
 
         public char getCL() {

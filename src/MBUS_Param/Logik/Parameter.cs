@@ -82,17 +82,16 @@ namespace MBUS_Param.Logik
         }
 
         /// <summary>
-        /// Same format as savePrimAddr but for sekAddr.dav. The parameter name does not change
-        /// which file is written.
+        /// Same format as savePrimAddr but for sekAddr.dav.
         /// </summary>
-        public static void saveSecAddr(ArrayList primaddrs)
+        public static void saveSecAddr(ArrayList secaddrs)
         {
             FileStream fs;
             fs = new FileStream("sekAddr.dav", FileMode.Create);
             StreamWriter sw = new StreamWriter(fs);
-            for (int i = 0; i < primaddrs.Count; i++)
+            for (int i = 0; i < secaddrs.Count; i++)
             {
-                String s = (String)primaddrs[i];
+                String s = (String)secaddrs[i];
                 sw.WriteLine(s);
             }
             sw.Flush();

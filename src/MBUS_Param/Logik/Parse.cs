@@ -143,11 +143,11 @@ namespace MBUS_Param.Logik
 	        if ((sDateTime.Length == 4))
 	        {
 	            String day = (sDateTime[2] & 31).ToString();
-	            String month = ((int)sDateTime[0]).ToString();
+	            String minute = ((int)sDateTime[0]).ToString();
 	            String year;
 	            String hour = ((int)sDateTime[1]).ToString();
-	            String minute;
-	            minute = (sDateTime[3] & 15).ToString();
+	            String month;
+	            month = (sDateTime[3] & 15).ToString();
 	            // The year offset takes the top three bits of s[2] as bits 0-2 and the top nibble
 	            // of s[3] as bits 3-6. For example, 0x35 >> 5 = 1 and 0x1C >> 4 = 1, so the year
 	            // is 2000 + 1 + 8 = 2009.
@@ -158,19 +158,19 @@ namespace MBUS_Param.Logik
 	            {
 	                day = "0" + day;
 	            }
-	            if ((minute.Length == 1))
+	            if ((month.Length == 1))
 	            {
-	                minute = "0" + minute;
+	                month = "0" + month;
 	            }
 	            if ((hour.Length == 1))
 	            {
 	                hour = "0" + hour;
 	            }
-	            if ((month.Length == 1))
+	            if ((minute.Length == 1))
 	            {
-	                month = "0" + month;
+	                minute = "0" + minute;
 	            }
-	            output = day + "." + minute + "." + year + " " + hour + "." + month;
+	            output = day + "." + month + "." + year + " " + hour + "." + minute;
 	        }
 	        return output;
 	    }

@@ -87,20 +87,20 @@ namespace MBUS_Param.Logik
             info[4][0] = Language.getText(109);
             info[4][1] = parserC.Unterschrift.ToString("X");
             int j = 5;
-            bool dateTime = false;
+            bool hasParameterSet = false;
             int i;
             for (i = 0; i < data.Count; i++)
             {
                 if (((string[])data[i])[0] == "S0")
                 {
-                    dateTime = true;
+                    hasParameterSet = true;
                     // Setting i to the end stops the search at the first "S0".
                     i = data.Count;
                 }
             }
             // Without "S0", the five header rows are cut off and data starts at row 0, so 7
             // entries give 4 rows.
-            if (!dateTime)
+            if (!hasParameterSet)
             {
                 j = 0;
                 length -= 5;

@@ -249,8 +249,8 @@ namespace Syrevo.GUI.AutomaticReadout
                     {
                         // Opened from the search window, there is no readout view, so a separate
                         // AutoReadout takes the new module.
-                        AutoReadout zFCLib = new AutoReadout(null);
-                        zFCLib.addModule(mod);
+                        AutoReadout autoReadout = new AutoReadout(null);
+                        autoReadout.addModule(mod);
                     }
                 }
                 if(xreadout != null)
