@@ -681,14 +681,14 @@ namespace MBUS_Param.GUI
             {
                 switch (iIndex)
                 {
-                    case (int)XMenuIndex.SEARCHMENU: xview = null; xsuche = new XSearch(telegramm, rbPrimarAddr.Checked, (XMain)this); break;
+                    case (int)XMenuIndex.SEARCHMENU: xview = null; xsuche = new XSearch(telegramm, rbPrimarAddr.Checked, this); break;
                     case (int)XMenuIndex.INITMODULE: iTelegram = new InitMbusModul(); telegramm.register(iTelegram); break;
                     case (int)XMenuIndex.READOUT: iTelegram = new ReadOut(); telegramm.register(iTelegram); break;
                     case (int)XMenuIndex.READERRORFLAGS: iTelegram = new ReadErrorFlags(); telegramm.register(iTelegram); break;
-                    case (int)XMenuIndex.SETPRIMADDR: xview = new XnewPrimAddr((XMain)this); break;
-                    case (int)XMenuIndex.SETSEKADDR: xview = new XnewSekAddr((XMain)this); break;
+                    case (int)XMenuIndex.SETPRIMADDR: xview = new XnewPrimAddr(this); break;
+                    case (int)XMenuIndex.SETSEKADDR: xview = new XnewSekAddr(this); break;
                     case (int)XMenuIndex.RESETENERGY: xview = new XResetEnergy(); break;
-                    case (int)XMenuIndex.SETBITRATE: xview = new XSetBaudrate((XMain)this); break;
+                    case (int)XMenuIndex.SETBITRATE: xview = new XSetBaudrate(this); break;
                     case (int)XMenuIndex.RESETHITCOUNT: iTelegram = new ResetHitCounter(); telegramm.register(iTelegram); break;
                     case (int)XMenuIndex.SETDEFAULTREAD: iTelegram = new SetDefaultReadOut(); telegramm.register(iTelegram); break;
                     case (int)XMenuIndex.SETSPECIFICREAD: xview = new XSetSpecificReadOut(); break;

@@ -251,8 +251,8 @@ namespace MBUS_Param.GUI
 		{
 			// If nothing is selected, this saves null and -1.
 			Parameter.SComPort = (String)cbComPort.SelectedItem;
-			Parameter.IBaudrate = (int)cbBaudrate.SelectedIndex;
-			Parameter.ISprache = (int)cbSprache.SelectedIndex;
+			Parameter.IBaudrate = cbBaudrate.SelectedIndex;
+			Parameter.ISprache = cbSprache.SelectedIndex;
 			Parameter.SDefaultReadoutDirectory = tbReadoutDir.Text;
 			Parameter.save();
 			// xmain may be null, and the main form is refreshed only when it is set.

@@ -30,7 +30,7 @@ namespace MBUS_Param.Logik
 
         public char getCL()
         {
-            return (char)((byte)0x51);
+            return (char)0x51;
         }
 
         public char getDIF()
@@ -157,7 +157,7 @@ namespace MBUS_Param.Logik
 
         public char getCL()
         {
-            return (char)((byte)0x51);
+            return (char)0x51;
         }
 
         public char getDIF()
@@ -273,7 +273,7 @@ namespace MBUS_Param.Logik
 
         public char getCL()
         {
-            return (char)((byte)0x51);
+            return (char)0x51;
         }
 
         public char getDIF()

@@ -108,8 +108,7 @@ namespace MBUS_Param.Logik {
         /// The reply carries nothing to parse; the single entry of the returned array stays null.
         /// </summary>
         public string[][] setData(string sData) {
-            string[][] return_ = new string[1][];
-            return return_;
+            return new string[1][];
         }
 
         /// <summary>

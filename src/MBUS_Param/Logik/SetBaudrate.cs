@@ -133,8 +133,7 @@ namespace MBUS_Param.Logik
         /// <returns>Liste für View</returns>
         public string[][] setData(string sData)
         {
-            string[][] temp = new string[1][];
-            return temp;
+            return new string[1][];
         }
         /// <summary>
         /// speichert in das XML die neue Übertragungsgeschwindigkeit

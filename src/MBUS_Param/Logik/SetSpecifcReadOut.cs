@@ -91,8 +91,7 @@ namespace MBUS_Param.Logik
         public string[][] setData(string sData)
         {
             // The reply is not evaluated. The view gets six rows that are all null.
-            string[][] temp = new string[6][];
-            return temp;
+            return new string[6][];
         }
         /// <summary>
         /// Nicht in Verwendung

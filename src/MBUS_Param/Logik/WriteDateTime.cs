@@ -20,28 +20,28 @@ namespace MBUS_Param.Logik
 	    }
 	    public char getVIF()
 	    {
-	        return (char)'\x7F';		
+	        return '\x7F';		
 	    }
 
 	    public char getVIFE()
 	    {
-	        return (char)'\x0B';		
+	        return '\x0B';		
 	    }
 
 	    public string getDaten()
 	    {
 	        // A null SDateTime concatenates as empty, so only the prefix is sent.
-	        return "" + (char)'p' + (char)'\n' + (char)'\x00' + (char)'W' + sDateTime;		
+	        return "" + 'p' + '\n' + '\x00' + 'W' + sDateTime;		
 	    }
 
 	    public char getCL()
 	    {
-	        return (char)'Q';		
+	        return 'Q';		
 	    }
 
 	    public char getDIF()
 	    {
-	        return (char)'\r';		
+	        return '\r';		
 	    }
 
 	    public int getReveicedCase()

@@ -57,7 +57,7 @@ namespace MBUS_Param.Logik
         /// <returns>GW</returns>
         public char getCL()
         {
-            return (char)('Q');
+            return 'Q';
         }
         /// <summary>
         /// setzt das DIF

@@ -411,14 +411,13 @@ namespace Syrevo.GUI.AutomaticReadout
             {
                 OpenFileDialog ofd = new OpenFileDialog();
                 ofd.RestoreDirectory = true;
-                //Es wird ein OpenFileDialog angezeigt
-                OpenFileDialog dlg = ofd;
                 //Filter wird gesetzt
                 ofd.Filter = "xml files (*.xml)|*.*";
-                if (dlg.ShowDialog() == DialogResult.OK)
+                //Es wird ein OpenFileDialog angezeigt
+                if (ofd.ShowDialog() == DialogResult.OK)
                 {
                     //Name der ausgewählten Datei wird geholt
-                    string path = dlg.FileName;
+                    string path = ofd.FileName;
                     //An den Import wird die Datei übergeben und die Anzahl der gelesenen Module wird zurückgegeben
                     int count = readout.importXml(path);
                     //Der Hauptbildschirm wird neu geladen
