@@ -181,8 +181,7 @@ namespace MBUS_Param.Logik
         public string[][] setData(string sData)
         {
 
-            string[][] returnString = new string[1][];
-            return returnString;
+            return new string[1][];
         }
 
         public void handleAck()

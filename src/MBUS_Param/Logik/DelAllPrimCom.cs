@@ -47,8 +47,7 @@ namespace MBUS_Param.Logik
         public String[][] setData(String sData)
         {
             // sData is ignored, and one null row is returned.
-            String[][] strarrData = new String[1][];
-            return strarrData;
+            return new String[1][];
         }
 
         public void handleAck()

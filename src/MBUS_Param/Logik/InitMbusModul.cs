@@ -50,8 +50,7 @@ namespace MBUS_Param.Logik
         /// </summary>
         public String[][] setData(String sData)
         {
-            String[][] strArray = new String[1][];
-            return strArray;
+            return new String[1][];
         }
 
         /// <summary>

@@ -59,8 +59,7 @@ namespace MBUS_Param.Logik
         /// </summary>
         public String[][] setData(String sData)
         {
-            String[][] strArray = new String[1][];
-            return strArray;
+            return new String[1][];
         }
 
         /// <summary>

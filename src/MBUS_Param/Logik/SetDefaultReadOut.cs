@@ -47,8 +47,7 @@ namespace MBUS_Param.Logik
         public String[][] setData(String sData)
         {
             // sData is ignored, and six null rows are returned.
-            String[][] strarrData = new String[6][];
-            return strarrData;
+            return new String[6][];
         }
 
         public void handleAck()
