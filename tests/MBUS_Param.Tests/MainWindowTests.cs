@@ -151,6 +151,18 @@ namespace MBUS_Param.Tests
                 Assert.NotEmpty(dialogs.Messages);
                 Assert.All(dialogs.Messages, m => Assert.Equal(Language.getText(28), m));
 
+                // Plus and minus step from a typed primary address, also after 034 was picked.
+                // Typing goes into the edit box inside Mono's ComboBox and leaves the index as it
+                // was; setting ComboBox.Text would pick the matching item.
+                ComboBox cbNewPrimAddr = Find<ComboBox>(OpenForm<XnewPrimAddr>(), "cbNewPrimAddr");
+                foreach (string button in new[] { "bMinus", "bPlus" })
+                {
+                    cbNewPrimAddr.SelectedIndex = 34;
+                    ((TextBox)Field(cbNewPrimAddr, "textbox_ctrl")).Text = "033";
+                    Find<Button>(OpenForm<XnewPrimAddr>(), button).PerformClick();
+                    Assert.Equal(button == "bMinus" ? "032" : "034", cbNewPrimAddr.Text);
+                }
+
                 // Plus and minus on an empty secondary address leave it as it is.
                 foreach (XMenuIndex entry in new[] { XMenuIndex.SETSEKADDR, XMenuIndex.SETSADDRHKENNUNG })
                 {

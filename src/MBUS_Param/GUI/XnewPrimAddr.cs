@@ -57,20 +57,27 @@ namespace MBUS_Param.GUI
 
 		private void bPlus_Click (object sender, System.EventArgs e)
 		{
-			// Stepping past 250 wraps to 0. The minus button wraps 0 to 250.
-			if (cbNewPrimAddr.SelectedIndex != 250) {
-				cbNewPrimAddr.SelectedIndex += 1;
+			// Steps from the address in the box, typed or picked; text that is no valid address
+			// gets action()'s message and is not stepped. The text is set rather than the index,
+			// which typing leaves behind. Stepping past 250 wraps to 0. The minus button wraps
+			// 0 to 250.
+			if (!action())
+				return;
+			if (newPrimAddr.INewPrimAddr != 250) {
+				cbNewPrimAddr.Text = "" + cbNewPrimAddr.Items[newPrimAddr.INewPrimAddr + 1];
 			} else {
-				cbNewPrimAddr.SelectedIndex = 0;
+				cbNewPrimAddr.Text = "000";
 			}
 		}
 
 		private void bMinus_Click (object sender, System.EventArgs e)
 		{
-			if (cbNewPrimAddr.SelectedIndex != 0) {
-				cbNewPrimAddr.SelectedIndex -= 1;
+			if (!action())
+				return;
+			if (newPrimAddr.INewPrimAddr != 0) {
+				cbNewPrimAddr.Text = "" + cbNewPrimAddr.Items[newPrimAddr.INewPrimAddr - 1];
 			} else {
-				cbNewPrimAddr.SelectedIndex = 250;
+				cbNewPrimAddr.Text = "250";
 			}
 		}
 
